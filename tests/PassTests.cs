@@ -1,0 +1,29 @@
+using System.Linq;
+using Xunit;
+
+namespace Tests
+{
+	public class PassTests
+	{
+		[Fact]
+		public void CheckGivesSixFlags()
+		{
+			Assert.Equal("001010", Pass.Pass.check("zebra7"));
+			Assert.Equal("111100", Pass.Pass.check("Zebra!Zebra"));
+			Assert.Equal("000001", Pass.Pass.check("qwerty"));
+		}
+		
+		[Fact]
+		public void GenerateGivesRequestedKinds()
+		{
+			string plain = Pass.Pass.generate(12, false, false, false);
+			Assert.Equal(12, plain.Length);
+			Assert.True(plain.All(char.IsLower));
+			string all = Pass.Pass.generate(12, true, true, true);
+			Assert.Equal(12, all.Length);
+			Assert.Equal("1", Pass.Pass.check(all).Substring(1, 1));
+			Assert.Contains(all, char.IsUpper);
+			Assert.Contains(all, char.IsDigit);
+		}
+	}
+}
