@@ -21,6 +21,7 @@ namespace Tests
 				form.CheckButton.PerformClick();
 				Assert.Equal(12, form.PasswordBox.Text.Length);
 				Assert.Equal("111110", string.Concat(form.Flags.Select(f => f.Checked ? "1" : "0")));
+				Assert.NotEqual("0", form.CrackTimeBox.Text);
 			}
 		}
 	}

@@ -25,5 +25,15 @@ namespace Tests
 			Assert.Contains(all, char.IsUpper);
 			Assert.Contains(all, char.IsDigit);
 		}
+		
+		[Fact]
+		public void CrackTimeGrowsWithKinds()
+		{
+			Assert.True(0 < Pass.Pass.EstimateCrackTime("abc"));
+			Assert.True(Pass.Pass.EstimateCrackTime("abc") < Pass.Pass.EstimateCrackTime("aBc"));
+			Assert.True(Pass.Pass.EstimateCrackTime("aBc") < Pass.Pass.EstimateCrackTime("aB1"));
+			Assert.True(Pass.Pass.EstimateCrackTime("aB1") < Pass.Pass.EstimateCrackTime("aB1!"));
+			Assert.Equal(0, Pass.Pass.EstimateCrackTime("qwerty"));
+		}
 	}
 }

@@ -226,11 +226,11 @@ namespace Pass
 		}
 		
 		/// <summary>
-		/// Recursive, and long overflows for n above 20 without an error.
+		/// Recursive and exact: n! as a BigInteger.
 		/// </summary>
-		public static long factorial(int n)
+		public static BigInteger factorial(int n)
 		{
-			long result;
+			BigInteger result;
 			if (n == 0 || n == 1)
 			{
 				result = 1;
