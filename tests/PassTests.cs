@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Threading.Tasks;
 using Xunit;
 
 namespace Tests
@@ -14,7 +15,7 @@ namespace Tests
 		}
 		
 		[Fact]
-		public void GenerateGivesRequestedKinds()
+		public async Task GenerateGivesRequestedKinds()
 		{
 			string plain = Pass.Pass.generate(12, false, false, false);
 			Assert.Equal(12, plain.Length);
@@ -24,6 +25,12 @@ namespace Tests
 			Assert.Equal("1", Pass.Pass.check(all).Substring(1, 1));
 			Assert.Contains(all, char.IsUpper);
 			Assert.Contains(all, char.IsDigit);
+			foreach (int n in new[] { 1, 2 })
+			{
+				Task<string> small = Task.Run(() => Pass.Pass.generate(n, true, true, true));
+				Assert.Same(small, await Task.WhenAny(small, Task.Delay(10000)));
+				Assert.Equal(n, (await small).Length);
+			}
 		}
 		
 		[Fact]

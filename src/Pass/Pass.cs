@@ -147,7 +147,7 @@ namespace Pass
 				return low;
 			}
 			// Rejection sampling: values at or above limit are redrawn so every result in
-			// low..high is equally likely; for range 26, limit is 4294967282.
+			// low..high is equally likely; for range 26, limit is 4294967274.
 			uint range = (uint)(high - low + 1);
 			uint limit = uint.MaxValue - uint.MaxValue % range;
 			byte[] bytes = new byte[4];
@@ -163,7 +163,7 @@ namespace Pass
 		
 		/// <summary>
 		/// Builds n lowercase letters, then overwrites random positions with about n/10 symbols,
-		/// n/3 capitals and n/5 digits, each count at least 1.
+		/// n/3 capitals and n/5 digits, each count at least 1 while a lowercase position is left.
 		/// </summary>
 		public static string generate(int n, bool a, bool b, bool c)
 		{
@@ -188,7 +188,7 @@ namespace Pass
 			if (b)
 			{
 				int stop2 = SafeDivide(n, 3);
-				for (i = 1; i <= stop2; i++)
+				for (i = 1; i <= stop2 && ContainsAny(b5, lett); i++)
 				{
 					// Redraws until the position holds neither a symbol nor a capital, so earlier
 					// replacements survive; r is always false here.
@@ -206,10 +206,10 @@ namespace Pass
 			if (c)
 			{
 				int stop3 = SafeDivide(n, 5);
-				for (i = 1; i <= stop3; i++)
+				for (i = 1; i <= stop3 && ContainsAny(b5, lett); i++)
 				{
-					// Digits also skip symbol, capital and digit positions; with small n these
-					// loops may not end once every position is taken.
+					// Digits also skip symbol, capital and digit positions; both loops
+					// stop once no lowercase position is left.
 					while (true)
 					{
 						j = SecureRandom(1, n);

@@ -49,7 +49,7 @@ namespace Unit1
 			CrackTimeBox.Height = 110;
 			Place(new Label(), "Length:", 10, 282, 70);
 			Place(LengthBox, "", 80, 280, 60);
-			LengthBox.Minimum = 3;
+			LengthBox.Minimum = 1;
 			LengthBox.Value = 12;
 			Place(SymbolsBox, "Symbols", 150, 280, 80);
 			Place(CapitalsBox, "Capitals", 230, 280, 80);
