@@ -1,5 +1,5 @@
 // Stand-in for the part of the Pascal-style language runtime that src/ calls (no registry serves it):
-// string length and character assignment, and text files read line by line.
+// string length and character assignment, and text files read line by line and closed.
 using System.IO;
 
 namespace PABCSystem
@@ -57,6 +57,11 @@ namespace PABCSystem
 		public static void Readln(Text f, ref string s)
 		{
 			s = f.Reader.ReadLine();
+		}
+		
+		public static void Close(Text f)
+		{
+			f.Reader.Close();
 		}
 	}
 }

@@ -97,6 +97,7 @@ namespace Pass
 					break;
 				}
 			}
+			PABCSystem.PABCSystem.Close(f);
 			return result;
 		}
 		
