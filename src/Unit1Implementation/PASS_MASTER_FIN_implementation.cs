@@ -3,16 +3,16 @@ using Pass;
 using System.Windows.Forms;
 using System.Numerics;
 
-namespace Unit1_implementation______
+namespace Unit1Implementation
 {
 	[UnitImplementationAttribute]
-	public class Unit1_implementation______
+	public class Unit1Implementation
 	{
 		public static void Placeholder()
 		{
 		}
 		
-		static Unit1_implementation______()
+		static Unit1Implementation()
 		{
 		}
 	}

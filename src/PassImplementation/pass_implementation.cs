@@ -1,10 +1,10 @@
 using System;
 using System.Numerics;
 
-namespace Pass_implementation______
+namespace PassImplementation
 {
 	[ImplementationAttribute]
-	public class Pass_implementation______
+	public class PassImplementation
 	{
 		public static void Placeholder()
 		{
@@ -14,7 +14,7 @@ namespace Pass_implementation______
 		{
 		}
 		
-		static Pass_implementation______()
+		static PassImplementation()
 		{
 		}
 	}
