@@ -31,8 +31,7 @@ namespace Pass
 		{
 			bool result = false;
 			int i;
-			int stop = PABCSystem.PABCSystem.Length(b);
-			for (i = 1; i <= stop; i++)
+			for (i = 1; i <= PABCSystem.PABCSystem.Length(b); i++)
 			{
 				if (a.Contains(b[i-1].ToString()))
 				{
@@ -64,8 +63,7 @@ namespace Pass
 		{
 			bool result = false;
 			int i;
-			int stop = PABCSystem.PABCSystem.Length(b);
-			for (i = 1; i <= stop; i++)
+			for (i = 1; i <= PABCSystem.PABCSystem.Length(b); i++)
 			{
 				if (b[i-1] == c)
 				{
@@ -172,15 +170,13 @@ namespace Pass
 			string result = "";
 			int i, j;
 			string b5 = "";
-			int stop = n;
-			for (i = 1; i <= stop; i++)
+			for (i = 1; i <= n; i++)
 			{
-				b5 = b5 + ((char)(lett[SecureRandom(1, PABCSystem.PABCSystem.Length(lett)) - 1]));
+				b5 = b5 + lett[SecureRandom(1, PABCSystem.PABCSystem.Length(lett)) - 1];
 			}
 			if (a)
 			{
-				int stop1 = SafeDivide(n, 10);
-				for (i = 1; i <= stop1; i++)
+				for (i = 1; i <= SafeDivide(n, 10); i++)
 				{
 					// Symbol positions are not checked, so two symbols may land on the same place.
 					PABCSystem.PABCSystem.StringDefaultPropertySet(ref b5, SecureRandom(1, n) - 1, Symbols[SecureRandom(1, PABCSystem.PABCSystem.Length(Symbols)) - 1]);
@@ -188,8 +184,7 @@ namespace Pass
 			}
 			if (b)
 			{
-				int stop2 = SafeDivide(n, 3);
-				for (i = 1; i <= stop2 && ContainsAny(b5, lett); i++)
+				for (i = 1; i <= SafeDivide(n, 3) && ContainsAny(b5, lett); i++)
 				{
 					// Redraws until the position holds neither a symbol nor a capital, so earlier
 					// replacements survive; r is always false here.
@@ -206,8 +201,7 @@ namespace Pass
 			}
 			if (c)
 			{
-				int stop3 = SafeDivide(n, 5);
-				for (i = 1; i <= stop3 && ContainsAny(b5, lett); i++)
+				for (i = 1; i <= SafeDivide(n, 5) && ContainsAny(b5, lett); i++)
 				{
 					// Digits also skip symbol, capital and digit positions; both loops
 					// stop once no lowercase position is left.
@@ -256,10 +250,9 @@ namespace Pass
 			else
 			{
 				int i;
-				int stop = 5;
 				// Counts flags 2 to 5 of the check result (symbol, lowercase, capital, digit); the
 				// length flag is not counted.
-				for (i = 2; i <= stop; i++)
+				for (i = 2; i <= 5; i++)
 				{
 					if (r[i-1] == '1')
 					{
