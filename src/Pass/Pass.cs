@@ -166,7 +166,6 @@ namespace Pass
 		/// </summary>
 		public static string generate(int n, bool a, bool b, bool c)
 		{
-			bool r = false;
 			string result = "";
 			int i, j;
 			string b5 = "";
@@ -187,11 +186,11 @@ namespace Pass
 				for (i = 1; i <= SafeDivide(n, 3) && ContainsAny(b5, lett); i++)
 				{
 					// Redraws until the position holds neither a symbol nor a capital, so earlier
-					// replacements survive; r is always false here.
+					// replacements survive.
 					while (true)
 					{
 						j = SecureRandom(1, n);
-						if (!(check(b5[j-1], Symbols) || r || check(b5[j-1], cap)))
+						if (!(check(b5[j-1], Symbols) || check(b5[j-1], cap)))
 						{
 							break;
 						}
@@ -208,7 +207,7 @@ namespace Pass
 					while (true)
 					{
 						j = SecureRandom(1, n);
-						if (!(check(b5[j-1], Symbols) || r || check(b5[j-1], cap) || r || check(b5[j-1], num)))
+						if (!(check(b5[j-1], Symbols) || check(b5[j-1], cap) || check(b5[j-1], num)))
 						{
 							break;
 						}
