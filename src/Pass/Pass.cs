@@ -45,7 +45,7 @@ namespace Pass
 		/// Integer quotient of a and b, raised to 1 when it truncates to 0, so 7/10 gives 1; b must
 		/// not be zero.
 		/// </summary>
-		public static int SafeDivide(int a, int b)
+		public static int QuotientAtLeastOne(int a, int b)
 		{
 			int result;
 			if (a / b == 0)
@@ -59,7 +59,7 @@ namespace Pass
 			return result;
 		}
 		
-		public static bool check(char c, string b)
+		public static bool IsOneOf(char c, string b)
 		{
 			bool result = false;
 			int i;
@@ -168,54 +168,54 @@ namespace Pass
 		{
 			string result = "";
 			int i, j;
-			string b5 = "";
+			string password = "";
 			for (i = 1; i <= n; i++)
 			{
-				b5 = b5 + lett[SecureRandom(1, PABCSystem.PABCSystem.Length(lett)) - 1];
+				password = password + lett[SecureRandom(1, PABCSystem.PABCSystem.Length(lett)) - 1];
 			}
 			if (a)
 			{
-				for (i = 1; i <= SafeDivide(n, 10); i++)
+				for (i = 1; i <= QuotientAtLeastOne(n, 10); i++)
 				{
 					// Symbol positions are not checked, so two symbols may land on the same place.
-					PABCSystem.PABCSystem.StringDefaultPropertySet(ref b5, SecureRandom(1, n) - 1, Symbols[SecureRandom(1, PABCSystem.PABCSystem.Length(Symbols)) - 1]);
+					PABCSystem.PABCSystem.StringDefaultPropertySet(ref password, SecureRandom(1, n) - 1, Symbols[SecureRandom(1, PABCSystem.PABCSystem.Length(Symbols)) - 1]);
 				}
 			}
 			if (b)
 			{
-				for (i = 1; i <= SafeDivide(n, 3) && ContainsAny(b5, lett); i++)
+				for (i = 1; i <= QuotientAtLeastOne(n, 3) && ContainsAny(password, lett); i++)
 				{
 					// Redraws until the position holds neither a symbol nor a capital, so earlier
 					// replacements survive.
 					while (true)
 					{
 						j = SecureRandom(1, n);
-						if (!(check(b5[j-1], Symbols) || check(b5[j-1], cap)))
+						if (!(IsOneOf(password[j-1], Symbols) || IsOneOf(password[j-1], cap)))
 						{
 							break;
 						}
 					}
-					PABCSystem.PABCSystem.StringDefaultPropertySet(ref b5, j - 1, cap[SecureRandom(1, PABCSystem.PABCSystem.Length(cap)) - 1]);
+					PABCSystem.PABCSystem.StringDefaultPropertySet(ref password, j - 1, cap[SecureRandom(1, PABCSystem.PABCSystem.Length(cap)) - 1]);
 				}
 			}
 			if (c)
 			{
-				for (i = 1; i <= SafeDivide(n, 5) && ContainsAny(b5, lett); i++)
+				for (i = 1; i <= QuotientAtLeastOne(n, 5) && ContainsAny(password, lett); i++)
 				{
 					// Digits also skip symbol, capital and digit positions; both loops
 					// stop once no lowercase position is left.
 					while (true)
 					{
 						j = SecureRandom(1, n);
-						if (!(check(b5[j-1], Symbols) || check(b5[j-1], cap) || check(b5[j-1], num)))
+						if (!(IsOneOf(password[j-1], Symbols) || IsOneOf(password[j-1], cap) || IsOneOf(password[j-1], num)))
 						{
 							break;
 						}
 					}
-					PABCSystem.PABCSystem.StringDefaultPropertySet(ref b5, j - 1, num[SecureRandom(1, PABCSystem.PABCSystem.Length(num)) - 1]);
+					PABCSystem.PABCSystem.StringDefaultPropertySet(ref password, j - 1, num[SecureRandom(1, PABCSystem.PABCSystem.Length(num)) - 1]);
 				}
 			}
-			result = b5;
+			result = password;
 			return result;
 		}
 		
